@@ -36,6 +36,7 @@ namespace EngSim
             this.cb_scale = new System.Windows.Forms.CheckBox();
             this.b_save = new System.Windows.Forms.Button();
             this.b_browse = new System.Windows.Forms.Button();
+            this.b_redo_test = new System.Windows.Forms.Button();
             this.l_path = new System.Windows.Forms.Label();
             this.l_fuel = new System.Windows.Forms.Label();
             this.l_vcode1 = new System.Windows.Forms.Label();
@@ -350,6 +351,21 @@ namespace EngSim
             this.b_browse.Text = "Browse";
             this.b_browse.UseVisualStyleBackColor = false;
             this.b_browse.Click += new System.EventHandler(this.b_browse_Click);
+            // 
+            // b_redo_test
+            // 
+            this.b_redo_test.BackColor = System.Drawing.Color.DimGray;
+            this.b_redo_test.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
+            this.b_redo_test.FlatAppearance.BorderSize = 0;
+            this.b_redo_test.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.b_redo_test.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.b_redo_test.Location = new System.Drawing.Point(538, 9);
+            this.b_redo_test.Name = "b_redo_test";
+            this.b_redo_test.Size = new System.Drawing.Size(79, 23);
+            this.b_redo_test.TabIndex = 84;
+            this.b_redo_test.Text = "Redo";
+            this.b_redo_test.UseVisualStyleBackColor = false;
+            this.b_redo_test.Click += new System.EventHandler(this.b_redo_test_Click);
             // 
             // l_path
             // 
@@ -903,6 +919,7 @@ namespace EngSim
             this.panel2.Controls.Add(this.b_save);
             this.panel2.Controls.Add(this.l_lse_trans);
             this.panel2.Controls.Add(this.b_browse);
+            this.panel2.Controls.Add(this.b_redo_test);
             this.panel2.Controls.Add(this.l_startup);
             this.panel2.Controls.Add(this.l_fuel);
             this.panel2.Controls.Add(this.table_pf_tests);
@@ -977,6 +994,7 @@ namespace EngSim
         private System.Windows.Forms.CheckBox cb_scale;
         private System.Windows.Forms.Button b_save;
         private System.Windows.Forms.Button b_browse;
+        private System.Windows.Forms.Button b_redo_test;
         private System.Windows.Forms.Label l_path;
         private System.Windows.Forms.Label l_fuel;
         private System.Windows.Forms.Label l_vcode1;
