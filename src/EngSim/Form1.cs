@@ -370,7 +370,7 @@ namespace EngSim
 
                         try
                         {
-                            Directory.Delete(Directory.GetCurrentDirectory() + "\\temp_Genapp_folder\\");
+                            Directory.Delete(Directory.GetCurrentDirectory() + "\\temp_ISO_Plotter_folder\\");
                         }
                         catch { }
 
@@ -381,7 +381,7 @@ namespace EngSim
                     File.Delete(dl_name);
                     File.Delete(dl_version_txt);
 
-                    Directory.Delete(Directory.GetCurrentDirectory() + "\\temp_Genapp_folder\\");
+                    Directory.Delete(Directory.GetCurrentDirectory() + "\\temp_ISO_Plotter_folder\\");
                }
 
                 Console.WriteLine("Got Updated Genapp from Sharepoint");
@@ -606,10 +606,12 @@ namespace EngSim
                             g_curr = ((msg[2] << 8) + msg[3]) / 10f;
                             g_freq = ((msg[4] << 8) + msg[5]) / 10f;                            
 
+                            float freq_sum = g_freq + g_freq_z1 + g_freq_z2;   //last three frames
+
                             g_freq_z2 = g_freq_z1;
                             g_freq_z1 = g_freq;
 
-                            g_freq = (g_freq + g_freq_z1 + g_freq_z2) / 3f;
+                            g_freq = freq_sum / 3f;
 
                             if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
                             {
@@ -695,10 +697,12 @@ namespace EngSim
                             g_freq = ((msg[4] << 8) + msg[5]) / 10f;
 
 
+                            float freq_sum = g_freq + g_freq_z1 + g_freq_z2;   //last three frames
+
                             g_freq_z2 = g_freq_z1;
                             g_freq_z1 = g_freq;
 
-                            g_freq = (g_freq + g_freq_z1 + g_freq_z2) / 3f;
+                            g_freq = freq_sum / 3f;
 
                             if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
                             {
@@ -1591,7 +1595,7 @@ namespace EngSim
             }
             l_status.ForeColor = Color.White;
 
-            filename = g_folder_path + "\\" + current_filename;
+            filename = Path.Combine(g_folder_path, current_filename);
 
             try
             {
@@ -1661,7 +1665,7 @@ namespace EngSim
             }
             l_status.ForeColor = Color.White;
 
-            filename = g_folder_path + "\\" + current_filename;
+            filename = Path.Combine(g_folder_path, current_filename);
 
             try
             {
