@@ -42,7 +42,7 @@ namespace EngSim.Tests
             "185A5ACC#00F0007D02581E78"
         };
 
-        static string g_today = DateTime.Now.Date.ToShortDateString().Replace('/', '_');
+        static readonly string g_today = DateTime.Now.Date.ToShortDateString().Replace('/', '_');
 
         static ChartArea area(Form1 form)
         {
