@@ -20,9 +20,9 @@ namespace EngSim {
         /// <param name="we"> Handle to a Windows event created by CreateEvent()</param>
         public CanlibWaitEvent(object we) {
             // The passed object must unbox to an IntPtr, otherwise the cast throws
-            // InvalidCastException. Passing true hands ownership of the native handle to the
-            // SafeWaitHandle, so it is closed when the wrapper is released.
-            SafeWaitHandle sw = new SafeWaitHandle((IntPtr)we, true);
+            // InvalidCastException. Passing false leaves the native handle to CANlib, which
+            // owns it, so releasing the wrapper does not close it.
+            SafeWaitHandle sw = new SafeWaitHandle((IntPtr)we, false);
             // Assigning this lets the instance be waited on like any other WaitHandle.
             this.SafeWaitHandle = sw;
         }

@@ -26,6 +26,7 @@ namespace EngSim
         int g_buffer_in_use = 1;
 
         int g_buffer_1_index, g_buffer_2_index, g_buffer_overflow;
+        readonly object g_buffer_lock = new object();  //buffers and indices, worker and UI thread
 
         double g_x_index;
 
@@ -613,24 +614,27 @@ namespace EngSim
 
                             g_freq = freq_sum / 3f;
 
-                            if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
+                            lock (g_buffer_lock)   //Update_Plot empties the buffers on the UI thread
                             {
-                                g_buffer_1[0, g_buffer_1_index] = g_volt;     //volts when all lerts are off
-                                g_buffer_1[1, g_buffer_1_index] = g_curr;     //amps (raw / 10) when all lerts are off
-                                g_buffer_1[2, g_buffer_1_index] = g_freq;     //hz (raw / 10) when all lerts are off
-                                g_buffer_1[3, g_buffer_1_index] = msg[6];     //tda %
-                                g_buffer_1[4, g_buffer_1_index] = msg[7] << 1;     //vt target volt
-                                g_buffer_1_index = g_buffer_1_index + 1;
-                            }
+                                if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
+                                {
+                                    g_buffer_1[0, g_buffer_1_index] = g_volt;     //volts when all lerts are off
+                                    g_buffer_1[1, g_buffer_1_index] = g_curr;     //amps (raw / 10) when all lerts are off
+                                    g_buffer_1[2, g_buffer_1_index] = g_freq;     //hz (raw / 10) when all lerts are off
+                                    g_buffer_1[3, g_buffer_1_index] = msg[6];     //tda %
+                                    g_buffer_1[4, g_buffer_1_index] = msg[7] << 1;     //vt target volt
+                                    g_buffer_1_index = g_buffer_1_index + 1;
+                                }
 
-                            if ((g_buffer_in_use == 2) && (g_buffer_2_index < g_buffer_size))
-                            {
-                                g_buffer_2[0, g_buffer_2_index] = g_volt;     //volts when all lerts are off
-                                g_buffer_2[1, g_buffer_2_index] = g_curr;     //amps (raw / 10) when all lerts are off
-                                g_buffer_2[2, g_buffer_2_index] = g_freq;     //hz (raw / 10) when all lerts are off
-                                g_buffer_2[3, g_buffer_2_index] = msg[6];     //tda %
-                                g_buffer_2[4, g_buffer_2_index] = msg[7] << 1;     //vt target volt
-                                g_buffer_2_index = g_buffer_2_index + 1;
+                                if ((g_buffer_in_use == 2) && (g_buffer_2_index < g_buffer_size))
+                                {
+                                    g_buffer_2[0, g_buffer_2_index] = g_volt;     //volts when all lerts are off
+                                    g_buffer_2[1, g_buffer_2_index] = g_curr;     //amps (raw / 10) when all lerts are off
+                                    g_buffer_2[2, g_buffer_2_index] = g_freq;     //hz (raw / 10) when all lerts are off
+                                    g_buffer_2[3, g_buffer_2_index] = msg[6];     //tda %
+                                    g_buffer_2[4, g_buffer_2_index] = msg[7] << 1;     //vt target volt
+                                    g_buffer_2_index = g_buffer_2_index + 1;
+                                }
                             }
 
                         }
@@ -704,24 +708,27 @@ namespace EngSim
 
                             g_freq = freq_sum / 3f;
 
-                            if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
+                            lock (g_buffer_lock)
                             {
-                                g_buffer_1[0, g_buffer_1_index] = g_volt;     //volts when all lerts are off
-                                g_buffer_1[1, g_buffer_1_index] = g_curr;     //amps (raw / 10) when all lerts are off
-                                g_buffer_1[2, g_buffer_1_index] = g_freq;     //hz (raw / 10) when all lerts are off
-                                g_buffer_1[3, g_buffer_1_index] = msg[6];     //tda %
-                                g_buffer_1[4, g_buffer_1_index] = msg[7] << 1;     //vt target volt
-                                g_buffer_1_index = g_buffer_1_index + 1;
-                            }
+                                if ((g_buffer_in_use == 1) && (g_buffer_1_index < g_buffer_size))
+                                {
+                                    g_buffer_1[0, g_buffer_1_index] = g_volt;     //volts when all lerts are off
+                                    g_buffer_1[1, g_buffer_1_index] = g_curr;     //amps (raw / 10) when all lerts are off
+                                    g_buffer_1[2, g_buffer_1_index] = g_freq;     //hz (raw / 10) when all lerts are off
+                                    g_buffer_1[3, g_buffer_1_index] = msg[6];     //tda %
+                                    g_buffer_1[4, g_buffer_1_index] = msg[7] << 1;     //vt target volt
+                                    g_buffer_1_index = g_buffer_1_index + 1;
+                                }
 
-                            if ((g_buffer_in_use == 2) && (g_buffer_2_index < g_buffer_size))
-                            {
-                                g_buffer_2[0, g_buffer_2_index] = g_volt;     //volts when all lerts are off
-                                g_buffer_2[1, g_buffer_2_index] = g_curr;     //amps (raw / 10) when all lerts are off
-                                g_buffer_2[2, g_buffer_2_index] = g_freq;     //hz (raw / 10) when all lerts are off
-                                g_buffer_2[3, g_buffer_2_index] = msg[6];     //tda %
-                                g_buffer_2[4, g_buffer_2_index] = msg[7] << 1;     //vt target volt
-                                g_buffer_2_index = g_buffer_2_index + 1;
+                                if ((g_buffer_in_use == 2) && (g_buffer_2_index < g_buffer_size))
+                                {
+                                    g_buffer_2[0, g_buffer_2_index] = g_volt;     //volts when all lerts are off
+                                    g_buffer_2[1, g_buffer_2_index] = g_curr;     //amps (raw / 10) when all lerts are off
+                                    g_buffer_2[2, g_buffer_2_index] = g_freq;     //hz (raw / 10) when all lerts are off
+                                    g_buffer_2[3, g_buffer_2_index] = msg[6];     //tda %
+                                    g_buffer_2[4, g_buffer_2_index] = msg[7] << 1;     //vt target volt
+                                    g_buffer_2_index = g_buffer_2_index + 1;
+                                }
                             }
                         }
 
@@ -790,10 +797,10 @@ namespace EngSim
                             g_load_apply_duration = (msg[0] << 8) + msg[1];
                             g_load_remove_duration = (msg[2] << 8) + msg[3];
 
-                            g_min_avr_pwm = msg[0];
-                            g_max_avr_pwm = msg[1];
-                            g_max_avr_ramp_rate = msg[2];
-                            g_avr_pwm_percent = msg[4];
+                            g_min_avr_pwm = msg[4];
+                            g_max_avr_pwm = msg[5];
+                            g_max_avr_ramp_rate = msg[6];
+                            g_avr_pwm_percent = msg[7];
 
                             worker.ReportProgress(3);
                         }
@@ -910,6 +917,11 @@ namespace EngSim
             else if (e.ProgressPercentage == 2)
             {
                 Update_Plot(2);
+            }
+            else if (e.ProgressPercentage >= 10)   //10: read error, 11: no event handle
+            {
+                l_status.Text = "CAN bus error";
+                l_status.ForeColor = Color.IndianRed;
             }
             else if (e.ProgressPercentage == 3)
             {
@@ -1030,48 +1042,19 @@ namespace EngSim
         {
             int i;
 
-            if (buffer == 1)
+            lock (g_buffer_lock)   //the worker appends under the same lock
             {
-                for (i = 0; i < g_buffer_1_index; i++)
+                if (buffer == 1 && g_buffer_in_use != 1)   //a buffer once the worker has moved on
                 {
-                    chart1.Series[0].Points.AddXY(g_x_index, g_buffer_1[0, i]);     //volts
-                    chart1.Series[1].Points.AddXY(g_x_index, g_buffer_1[1, i]);     //amps (raw / 10)
-                    chart1.Series[2].Points.AddXY(g_x_index, g_buffer_1[2, i]);     //Hz (raw / 10)
-                    chart1.Series[3].Points.AddXY(g_x_index, g_buffer_1[3, i]);     //tda %
-                    chart1.Series[4].Points.AddXY(g_x_index, g_buffer_1[4, i]);     //target volt
-
-                    if (chart1.Series[0].Points.Count > g_buffer_size)
+                    for (i = 0; i < g_buffer_1_index; i++)
                     {
-                        chart1.Series[0].Points.RemoveAt(0);
-                        chart1.Series[1].Points.RemoveAt(0);
-                        chart1.Series[2].Points.RemoveAt(0);
-                        chart1.Series[3].Points.RemoveAt(0);
-                        chart1.Series[4].Points.RemoveAt(0);
-                    }
+                        chart1.Series[0].Points.AddXY(g_x_index, g_buffer_1[0, i]);     //volts
+                        chart1.Series[1].Points.AddXY(g_x_index, g_buffer_1[1, i]);     //amps (raw / 10)
+                        chart1.Series[2].Points.AddXY(g_x_index, g_buffer_1[2, i]);     //Hz (raw / 10)
+                        chart1.Series[3].Points.AddXY(g_x_index, g_buffer_1[3, i]);     //tda %
+                        chart1.Series[4].Points.AddXY(g_x_index, g_buffer_1[4, i]);     //target volt
 
-                    chart1.ChartAreas[0].AxisX.Minimum = Math.Round(chart1.Series[0].Points[0].XValue, 1);
-                    chart1.ChartAreas[0].AxisX.Maximum = Math.Round(chart1.Series[0].Points[0].XValue + 30.0f, 1);   //30 secs window
-
-                    g_x_index = g_x_index + g_sample_rate;
-                }
-
-                g_buffer_1_index = 0;
-            }
-            else if (buffer == 2)
-            {
-
-                try
-                {
-
-                    for (i = 0; i < g_buffer_2_index; i++)
-                    {
-                        chart1.Series[0].Points.AddXY(g_x_index, g_buffer_2[0, i]);     //volts
-                        chart1.Series[1].Points.AddXY(g_x_index, g_buffer_2[1, i]);     //amps (raw / 10)
-                        chart1.Series[2].Points.AddXY(g_x_index, g_buffer_2[2, i]);     //Hz (raw / 10)
-                        chart1.Series[3].Points.AddXY(g_x_index, g_buffer_2[3, i]);     //tda %
-                        chart1.Series[4].Points.AddXY(g_x_index, g_buffer_2[4, i]);     //target volt
-
-                        if (chart1.Series[0].Points.Count > 7500)
+                        if (chart1.Series[0].Points.Count > g_buffer_size)
                         {
                             chart1.Series[0].Points.RemoveAt(0);
                             chart1.Series[1].Points.RemoveAt(0);
@@ -1081,19 +1064,51 @@ namespace EngSim
                         }
 
                         chart1.ChartAreas[0].AxisX.Minimum = Math.Round(chart1.Series[0].Points[0].XValue, 1);
-                        chart1.ChartAreas[0].AxisX.Maximum = Math.Round(chart1.Series[0].Points[0].XValue + 30.0f, 1);   //30 sec window
+                        chart1.ChartAreas[0].AxisX.Maximum = Math.Round(chart1.Series[0].Points[0].XValue + 30.0f, 1);   //30 secs window
 
                         g_x_index = g_x_index + g_sample_rate;
                     }
 
-                    g_buffer_2_index = 0;
-
-                } catch
-                {
-                    //pfft
+                    g_buffer_1_index = 0;
                 }
-            }
+                else if (buffer == 2 && g_buffer_in_use != 2)
+                {
 
+                    try
+                    {
+
+                        for (i = 0; i < g_buffer_2_index; i++)
+                        {
+                            chart1.Series[0].Points.AddXY(g_x_index, g_buffer_2[0, i]);     //volts
+                            chart1.Series[1].Points.AddXY(g_x_index, g_buffer_2[1, i]);     //amps (raw / 10)
+                            chart1.Series[2].Points.AddXY(g_x_index, g_buffer_2[2, i]);     //Hz (raw / 10)
+                            chart1.Series[3].Points.AddXY(g_x_index, g_buffer_2[3, i]);     //tda %
+                            chart1.Series[4].Points.AddXY(g_x_index, g_buffer_2[4, i]);     //target volt
+
+                            if (chart1.Series[0].Points.Count > 7500)
+                            {
+                                chart1.Series[0].Points.RemoveAt(0);
+                                chart1.Series[1].Points.RemoveAt(0);
+                                chart1.Series[2].Points.RemoveAt(0);
+                                chart1.Series[3].Points.RemoveAt(0);
+                                chart1.Series[4].Points.RemoveAt(0);
+                            }
+
+                            chart1.ChartAreas[0].AxisX.Minimum = Math.Round(chart1.Series[0].Points[0].XValue, 1);
+                            chart1.ChartAreas[0].AxisX.Maximum = Math.Round(chart1.Series[0].Points[0].XValue + 30.0f, 1);   //30 sec window
+
+                            g_x_index = g_x_index + g_sample_rate;
+                        }
+
+                        g_buffer_2_index = 0;
+
+                    } catch
+                    {
+                        //pfft
+                    }
+                }
+
+            }
         }
 
         private void Update_Range(object sender, EventArgs e)
@@ -1312,6 +1327,7 @@ namespace EngSim
                 Canlib.canInitializeLibrary();
 
                 Console.WriteLine("Opening channel 0");
+                Canlib.canClose(handle);   //the channel the worker opened at start
                 handle = Canlib.canOpenChannel(0, Canlib.canOPEN_ACCEPT_VIRTUAL);
                 CheckStatus((Canlib.canStatus) handle, "canSetBusParams");
 
@@ -1376,7 +1392,11 @@ namespace EngSim
 
         void CheckStatus(Canlib.canStatus status, string method)
         {
-            if (status < Canlib.canStatus.canOK)
+            if (InvokeRequired)   //the worker's calls set the label on the UI thread
+            {
+                Invoke((Action)(() => CheckStatus(status, method)));
+            }
+            else if (status < Canlib.canStatus.canOK)
             {
                     Canlib.canGetErrorText(status, out string errBuf);
                     Console.WriteLine(string.Concat(method, " failed: ", errBuf));
@@ -1564,6 +1584,10 @@ namespace EngSim
 
             cb_scale.Checked = false;
 
+            cb_gen_i.Checked = false;
+
+            chart1.Refresh(); //repaint the chart without current
+
             Bitmap bitmap = new Bitmap(this.Width, this.Height);
             this.DrawToBitmap(bitmap, new Rectangle(new Point(0, 0), bitmap.Size));
 
@@ -1573,10 +1597,6 @@ namespace EngSim
             int index = cb_current_test.SelectedIndex;
             string genAbv = "";
             YS_Models.models ys_model = new YS_Models.models();
-
-            cb_gen_i.Checked = false;
-
-            System.Threading.Thread.Sleep(2000); //wait for repaint of chart
 
             if (g_project == 1)
             {
@@ -1610,6 +1630,7 @@ namespace EngSim
             {
                 l_path.Text = "FILE SAVE FAILED";
             }
+            bitmap.Dispose();
 
         }
 
@@ -1629,9 +1650,9 @@ namespace EngSim
 
                 cb_gen_i.Checked = true;
 
-                System.Threading.Thread.Sleep(2000);
-
                 b_apply_Click(null, null);
+
+                chart1.Refresh(); //repaint the chart with current on the manual scale
                 
             } catch
             {
@@ -1677,6 +1698,7 @@ namespace EngSim
             {
                 l_path.Text = "FILE SAVE FAILED";
             }
+            bitmap.Dispose();
 
 
             cb_scale.Checked = false;
@@ -1800,6 +1822,7 @@ namespace EngSim
                 if(File.Exists(file_location))
                 {
                     File.Delete(file_location);
+                    File.Delete(Path.Combine(Path.GetDirectoryName(file_location), current_filename));   //its image with current
                 }
       
                 finished_tests[cb_current_test.SelectedIndex] = false;

@@ -191,6 +191,10 @@ namespace EngSim.Tests
                 SeriesCollection series = Find<Chart>(form, "chart1").Series;
                 start_reading(form, () => series[0].Points.Count > 50);
 
+                //the first frames in the order they came: the average of the last three rises
+                double[] first = series[2].Points.Take(3).Select(p => p.YValues[0]).ToArray();
+                Assert.True(first[0] < first[1] && first[1] < first[2], string.Join(", ", first));
+
                 double[] last = series.Select(s => s.Points[s.Points.Count - 1].YValues[0]).ToArray();
                 Assert.Equal(new double[] { 240, 12.5, 60.3, 30, 240 }, last.Select(v => Math.Round(v, 3)));
                 Assert.Equal(0.004, series[0].Points[1].XValue - series[0].Points[0].XValue, 6);
@@ -363,7 +367,14 @@ namespace EngSim.Tests
                 start_reading(form, () => Find<Label>(form, "l_parameter_group").Text == "PARAM  : 6");
                 stop_and_browse(form, folder);
 
+                //each screenshot paints the form: the first without current, the second with it
+                Series current = Find<Chart>(form, "chart1").Series[1];
+                var shown = new System.Collections.Generic.List<bool>();
+                PaintEventHandler paint = (sender, e) => shown.Add(current.Enabled);
+                form.Paint += paint;
                 save(form, 0);
+                form.Paint -= paint;
+                Assert.Equal(new[] { false, true }, shown);
                 WaitFor(() => Find<Label>(form, "l_25pc_1pf").Text.EndsWith(" - Done"));
                 Assert.Equal(Color.SeaGreen, Find<Label>(form, "l_25pc_1pf").ForeColor);
                 Assert.Equal("Saved --> " + Path.Combine(folder, "LP_30Kw_2_2L_A_Node_25_percent_1_pf_" + g_today + ".png"), Find<Label>(form, "l_path").Text);
@@ -413,7 +424,7 @@ namespace EngSim.Tests
         }
 
         [Fact]
-        public void redo_deletes_the_last_file_only_when_confirmed()
+        public void redo_deletes_the_tests_files_only_when_confirmed()
         {
             string folder = temp_folder();
             Run(standard_frames(0), form =>
@@ -435,7 +446,7 @@ namespace EngSim.Tests
                 Find<Button>(form, "b_redo_test").PerformClick();
                 WaitFor(() => done_label.Text == "25%");
                 Assert.False(File.Exists(last));
-                Assert.Single(Directory.GetFiles(folder));
+                Assert.Empty(Directory.GetFiles(folder));
                 Assert.Equal("25%", done_label.Text);
             });
         }
